@@ -35,7 +35,8 @@ namespace Firebase.Analytics
 
         public static void LogEvent(string name, params Parameter[] parameters)
         {
-            Debug.Log("Firebase: event " + name + " " + string.Join<Parameter>(", ", parameters));
+            Debug.Log("Firebase: event " + name
+                + (parameters.Length == 0 ? "" : " " + string.Join<Parameter>(", ", parameters)));
         }
     }
 }
