@@ -328,7 +328,7 @@ namespace BrisaLio
 
         public void ShowBanner(HZBannerShowOptions bannerPosition)
         {
-            HZBannerAd.ShowWithOptions(new HZBannerShowOptions { Position = bannerPosition.ToString() });
+            HZBannerAd.ShowWithOptions(new HZBannerShowOptions { Position = bannerPosition.Position });
         }
 
         public void HideBanner()
