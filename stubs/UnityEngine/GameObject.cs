@@ -37,17 +37,19 @@ namespace UnityEngine
 
         public void SendMessage(string methodName)
         {
-            foreach (Component component in components.ToArray())
-            {
-                Call(component, methodName, new object[0]);
-            }
+            Send(methodName, new object[0]);
         }
 
         public void SendMessage(string methodName, object value)
         {
+            Send(methodName, new[] { value });
+        }
+
+        private void Send(string methodName, object[] args)
+        {
             foreach (Component component in components.ToArray())
             {
-                Call(component, methodName, new[] { value });
+                Call(component, methodName, args);
             }
         }
 
