@@ -34,6 +34,7 @@ public class FacebookManager : MonoBehaviour
         else if (instance != null)
         {
             Destroy(gameObject);
+            return;
         }
         DontDestroyOnLoad(gameObject);
 

@@ -306,7 +306,9 @@ new Parameter("Friends_Invited", friendsInvited)
     public static void TrackSNShare(string socialNetwork = "Social_Network")
     {
         socialNetwork = socialNetwork.Replace(" ", "_");
-        FirebaseAnalytics.LogEvent(Event.Share); ;
+        FirebaseAnalytics.LogEvent(Event.Share,
+new Parameter("SN", socialNetwork)
+);
     }
 
     public static void TrackLevelProgression(int level)

@@ -16,6 +16,9 @@ namespace BrisaLio.Tests
 
             managers.SendMessage("OnApplicationPause", false);
             Assert.Equal(2, Count("Facebook: app activated"));
+
+            NewObject("Managers again").AddComponent<FacebookManager>();
+            Assert.Equal(2, Count("Facebook: app activated"));
         }
 
         [Fact]
