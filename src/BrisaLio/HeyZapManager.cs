@@ -326,9 +326,9 @@ namespace BrisaLio
             }
         }
 
-        public void ShowBanner(HZBannerShowOptions bannerPosition)
+        public void ShowBanner(HZBannerShowOptions options)
         {
-            HZBannerAd.ShowWithOptions(new HZBannerShowOptions { Position = bannerPosition.Position });
+            HZBannerAd.ShowWithOptions(new HZBannerShowOptions { Position = options.Position });
         }
 
         public void HideBanner()
